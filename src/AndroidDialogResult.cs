@@ -1,0 +1,11 @@
+/// <summary>
+/// Implicit values run from YES as 0 to CLOSED as 5.
+/// </summary>
+public enum AndroidDialogResult {
+    YES,
+    NO,
+    RATED,
+    REMIND,
+	DECLINED,
+	CLOSED
+}

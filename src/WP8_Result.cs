@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class WP8_Result {
+	
+	protected bool _IsSucceeded = true;
+	
+	public WP8_Result (bool IsResultSucceeded) {
+		_IsSucceeded = IsResultSucceeded;
+	}
+	
+	
+	public bool IsSucceeded {
+		get {
+			return _IsSucceeded;
+		}
+	}
+
+	/// <summary>
+	/// IsFailed is always the negation of IsSucceeded.
+	/// </summary>
+	public bool IsFailed {
+		get {
+			return !_IsSucceeded;
+		}
+	}
+
+
+
+
+}
