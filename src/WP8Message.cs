@@ -22,7 +22,7 @@ public class WP8Message : WP8PopupBase {
 	}
 	
 	public void init() {
-
+		WP8PopUps.PopUp.ShowMessage(title, message);
 	}
 
 	/// <summary>
