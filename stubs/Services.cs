@@ -66,7 +66,7 @@ namespace UnityEngine {
 	}
 
 	public static class Application {
-		public static string loadedLevelName = "Man1";
+		public static string loadedLevelName = "";
 		public static string levelToLoad, openedURL;
 		public static bool quitAsked;
 		public static void LoadLevel(string name) => levelToLoad = name;
