@@ -67,7 +67,8 @@ namespace UnityEngine {
 
 	public static class Application {
 		public static string loadedLevelName = "";
-		public static string levelToLoad, openedURL;
+		internal static string levelToLoad;
+		public static string openedURL;
 		public static bool quitAsked;
 		public static void LoadLevel(string name) => levelToLoad = name;
 		public static void Quit() => quitAsked = true;

@@ -23,7 +23,7 @@ namespace WP8PopUps {
 	}
 }
 
-public enum WP8PurchaseCodes { SUCCESS, USER_CANCELLED, FAILED }
+public enum WP8PurchaseCodes { SUCCESS, FAILED }
 
 public class WP8ProductTemplate { }
 
