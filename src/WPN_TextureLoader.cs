@@ -38,8 +38,8 @@ public class WPN_TextureLoader : EventDispatcher {
 		WWW www = new WWW(_url);
 		yield return www;
 		
-		// Fires "loaded" with the texture once the download completes.
-		dispatch("loaded", www.texture);
+		// Fires "loaded" with the texture once the download completes, or with null if it failed.
+		dispatch("loaded", www.error == null ? www.texture : null);
 	}
 	
 	

@@ -61,9 +61,9 @@ public GameObject demo;
 		{
 		speed_nhay-=0.04f*Time.deltaTime;
 		transform.position=new Vector3(transform.position.x,transform.position.y+speed_nhay,0);
-		// Starting at 0.0505, the speed is below 0.07 after one step, so each jump lasts one
-		// frame.
-		if(speed_nhay<0.07f)
+		// Starting at 0.0505, the jump rises until the speed turns negative, then falls until
+		// the speed is below -sss, back about where it started.
+		if(speed_nhay<-sss)
 		{
 		nhayMax=false;
 		checkNhay=false;

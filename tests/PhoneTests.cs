@@ -85,5 +85,13 @@ public class PhoneTests : HostTest {
 		}
 		File.Delete(path);
 		Assert.Equal((3, 2), (texture.width, texture.height));
+		bool loaded = false;
+		loader.addEventListener("loaded", data => loaded = data == null);
+		loader.LoadTexture(new Uri(path).AbsoluteUri);
+		for (int i = 0; i < 200 && !loaded; i++) {
+			Host.Frame();
+			Thread.Sleep(5);
+		}
+		Assert.True(loaded);
 	}
 }

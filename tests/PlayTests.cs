@@ -80,10 +80,13 @@ public class PlayTests : HostTest {
 		Swipe(50, 60);
 		Assert.Equal(1, Count("demo"));
 		Assert.True(player.transform.position.y > 0);
+		Host.Frame(50);
+		Assert.True(player.transform.position.y > 1);
 		Swipe(0, 60);
 		Host.Frame(100);
 		Swipe(100, 60);
 		Assert.Equal(1, Count("demo"));
+		Assert.InRange(player.transform.position.y, -0.2f, 0.2f);
 	}
 
 	[Fact]
