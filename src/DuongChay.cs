@@ -20,29 +20,29 @@ public class DuongChay : MonoBehaviour {
 		// check goes 0 (waiting), then 1 (scrolling), then 2 (stopped); it never goes back, so
 		// scrolling runs once per scene.
 		if(check == 0){
-			GameObject c1 = GameObject.FindWithTag("Play");
-			if(c1){
+			GameObject play = GameObject.FindWithTag("Play");
+			if(play){
 				check = 1;
 			}
 		}
 		if(check == 1){
 			transform.Translate(-Vector2.right * speed * Time.deltaTime);
-			GameObject c2 = GameObject.FindWithTag("Play");
-			if(!c2){
+			GameObject play = GameObject.FindWithTag("Play");
+			if(!play){
 				check = 2;
 			}
 		}
 	}
 
-    void OnTriggerEnter2D(Collider2D c3)
+    void OnTriggerEnter2D(Collider2D coll)
     {
-        if (c3.gameObject.tag == "bbb")
+        if (coll.gameObject.tag == "bbb")
         {
             // The 0.09 shrink makes looped strips overlap a little. Example: width 5 and soCot 3
             // move the strip right by 14.73.
-            float U = ((BoxCollider2D)this.GetComponent<Collider2D>()).size.x - 0.09f;
+            float width = ((BoxCollider2D)this.GetComponent<Collider2D>()).size.x - 0.09f;
             Vector3 s = transform.position;
-            s.x += U * soCot;
+            s.x += width * soCot;
             transform.position = s;
         }
     }

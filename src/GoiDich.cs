@@ -29,15 +29,15 @@ public class GoiDich : MonoBehaviour {
 	void Update () {
 		// check goes 0 (waiting for a "Play"-tagged object), then 1 (spawning), then 2 (stopped).
 		if(check == 0){
-			GameObject c1 = GameObject.FindWithTag("Play");
-			if(c1){
+			GameObject play = GameObject.FindWithTag("Play");
+			if(play){
 				check = 1;
 			}
 		}
 		if(check == 1 && Time.time > t){
-			GameObject c = GameObject.FindWithTag("Play");
+			GameObject play = GameObject.FindWithTag("Play");
 			// The tick that sees Play gone still spawns one last target.
-			if(!c){
+			if(!play){
 				check = 2;
 			}
 			// One target every 0.2 seconds at most.

@@ -17,8 +17,8 @@ private int check=10;
 	if(check==0)
 	{
 
-	var aa=GameObject.FindWithTag("MainNut");
-	if(aa)
+	var mainNut=GameObject.FindWithTag("MainNut");
+	if(mainNut)
 	{
 	SA_Singleton<UM_AdManager>.instance.StartInterstitialAd();
 	check=1;

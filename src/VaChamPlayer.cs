@@ -4,7 +4,7 @@ public class VaChamPlayer : MonoBehaviour {
 public GameObject playDead;
 public LayerMask dich;
 public Transform vt1;
-private bool a;
+private bool hit;
 
 	void Start () {
 	
@@ -14,8 +14,8 @@ private bool a;
 	
 	// Any collider on the dich layers within radius 0.345 of vt1 kills the player, checked every
 	// frame.
-	a=Physics2D.OverlapCircle(vt1.position,0.345f,dich);
-	if(a)
+	hit=Physics2D.OverlapCircle(vt1.position,0.345f,dich);
+	if(hit)
 	{
 	Instantiate(playDead,new Vector3(gameObject.transform.position.x,transform.position.y+0.425f,0),Quaternion.identity);
 	Destroy(gameObject);

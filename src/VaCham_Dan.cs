@@ -13,8 +13,8 @@ public GameObject HieuUngNo1;
 	{
 	// While any object tagged KillAll exists, every loai 0 object inside the bounds below scores a
 	// point and explodes.
-	var sss=GameObject.FindWithTag("KillAll");
-	if(sss)
+	var killAll=GameObject.FindWithTag("KillAll");
+	if(killAll)
 	{
 	// Only objects with x between -6.08 and 5.08 and y below 7.78 are counted.
 	if(transform.position.x<5.08f)
@@ -45,9 +45,9 @@ public GameObject HieuUngNo1;
 
 	}
 
-      	void OnTriggerEnter2D(Collider2D a)
+      	void OnTriggerEnter2D(Collider2D coll)
     {
-	if(a.gameObject.tag=="Dan")
+	if(coll.gameObject.tag=="Dan")
 	{
 	if(transform.position.x<5.08f)
 		{
@@ -59,13 +59,13 @@ public GameObject HieuUngNo1;
 		int b=Random.Range(1,3);
 		if(b==1)
 		{
-		Instantiate(HieuUngNo,a.gameObject.transform.position,Quaternion.identity);
+		Instantiate(HieuUngNo,coll.gameObject.transform.position,Quaternion.identity);
 		}
 		else
 		{
-		Instantiate(HieuUngNo1,a.gameObject.transform.position,Quaternion.identity);
+		Instantiate(HieuUngNo1,coll.gameObject.transform.position,Quaternion.identity);
 		}
-		Destroy(a.gameObject);
+		Destroy(coll.gameObject);
 		Destroy(gameObject);
 		}
 		}

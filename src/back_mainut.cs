@@ -11,8 +11,8 @@ public class Back_Mainut : MonoBehaviour {
 			}
 		}else if(loai==1){
 			// Type 1 returns to Man1 only while no MainNut-tagged object exists.
-			GameObject obj3=GameObject.FindWithTag("MainNut");
-			if(!obj3){
+			GameObject mainNut=GameObject.FindWithTag("MainNut");
+			if(!mainNut){
 				if(Input.GetKeyUp(KeyCode.Escape)){
 					Application.LoadLevel("Man1");
 				}

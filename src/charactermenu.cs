@@ -13,7 +13,7 @@ public class Charactermenu : MonoBehaviour {
 	public Transform vtXuatHienPlayer;
 	float doiChien;
 	int ktamthanh;
-	bool t=true;
+	bool canReact=true;
 	void Start () {
 		// Taps are ignored for the first 0.48 s after start.
 		doiChien=Time.time+0.48f;
@@ -24,9 +24,9 @@ public class Charactermenu : MonoBehaviour {
 		Destroy(this.gameObject);
 	}
 	void Update () {
-		// t allows only one reaction per object.
-		if(Time.time>doiChien && t && Input.GetMouseButtonDown(0)){
-			t=false;
+		// canReact allows only one reaction per object.
+		if(Time.time>doiChien && canReact && Input.GetMouseButtonDown(0)){
+			canReact=false;
 			// kt is 1 or 2.
 			int kt=Random.Range(1,3);
 			if(loai==0&& ktamthanh==10){
@@ -48,9 +48,9 @@ public class Charactermenu : MonoBehaviour {
 			animator.SetTrigger("star");
 		}
 		// Type 1 needs no tap. It reacts once, on its own, after the delay.
-		if(loai==1&& t){
+		if(loai==1&& canReact){
 			if(Time.time>doiChien){
-				t=false;
+				canReact=false;
 				Instantiate(Diem,vtNoBatDau.position,Quaternion.identity);
 				animator.SetTrigger("star");
 			}

@@ -6,7 +6,7 @@ public class HuongDan : MonoBehaviour {
 	public GameObject Player111;
 	public GameObject Dich111;
 	float ms;
-	float aa;
+	float deltaX;
 	int chuyencanh=2;
 	bool check=true;
 	float msdau;
@@ -34,8 +34,8 @@ public class HuongDan : MonoBehaviour {
 				}
 			}
 			if(Input.GetMouseButton(0) ){
-				aa=pos.x-ms;
-				if(aa>0 && pos.y<-3.45f){
+				deltaX=pos.x-ms;
+				if(deltaX>0 && pos.y<-3.45f){
 					ms=pos.x;
 					if(pos.x-msdau>0.02f){
 						animator.SetTrigger("t2");
@@ -54,8 +54,8 @@ public class HuongDan : MonoBehaviour {
 				}
 			}
 			if(Input.GetMouseButton(0) ){
-				aa=pos.x-ms;
-				if(aa<0 && pos.y<-3.45f){
+				deltaX=pos.x-ms;
+				if(deltaX<0 && pos.y<-3.45f){
 					animator.SetTrigger("t5");
 					chuyencanh=400;
 					kt=1;

@@ -13,8 +13,8 @@ public float khoangClick=0.6f;
 	
 
 	// Clicks are ignored while any object tagged Help exists.
-	var sss=GameObject.FindWithTag("Help");
-	if(!sss)
+	var help=GameObject.FindWithTag("Help");
+	if(!help)
 	{
 	Vector3 posClick = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 	if(Input.GetMouseButtonDown(0))

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class swipe : MonoBehaviour {
-private float sss;
+private float startSpeed;
 public GameObject demo;
 	private float startTime;
 	private float speed_nhay=0.05f;
@@ -15,9 +15,9 @@ public GameObject demo;
 
 	void Start () {
 		animatorNhay = GetComponent<Animator>();
-		// 0.05 plus 1% gives 0.0505, kept in sss so each jump restarts from the same speed.
+		// 0.05 plus 1% gives 0.0505, kept in startSpeed so each jump restarts from the same speed.
 		speed_nhay+=speed_nhay*0.01f;
-		sss=speed_nhay;
+		startSpeed=speed_nhay;
 	}
 
 	void Update() {
@@ -62,12 +62,12 @@ public GameObject demo;
 		speed_nhay-=0.04f*Time.deltaTime;
 		transform.position=new Vector3(transform.position.x,transform.position.y+speed_nhay,0);
 		// Starting at 0.0505, the jump rises until the speed turns negative, then falls until
-		// the speed is below -sss, back about where it started.
-		if(speed_nhay<-sss)
+		// the speed is below -startSpeed, back about where it started.
+		if(speed_nhay<-startSpeed)
 		{
 		nhayMax=false;
 		checkNhay=false;
-		speed_nhay=sss;     
+		speed_nhay=startSpeed;     
 		}
 		}
 		
