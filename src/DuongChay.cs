@@ -40,7 +40,7 @@ public class DuongChay : MonoBehaviour {
         {
             // The 0.09 shrink makes looped strips overlap a little. Example: width 5 and soCot 3
             // move the strip right by 14.73.
-            float width = ((BoxCollider2D)this.GetComponent<Collider2D>()).size.x - 0.09f;
+            float width = GetComponent<BoxCollider2D>().size.x - 0.09f;
             Vector3 s = transform.position;
             s.x += width * soCot;
             transform.position = s;
