@@ -9,9 +9,7 @@ public class WP8NativePreviewBackButton : WPNFeaturePreview {
 
 	public static WP8NativePreviewBackButton Create () {
 		GameObject button = new GameObject("BackButton");
-		WP8NativePreviewBackButton handler = button.AddComponent<WP8NativePreviewBackButton>();
-		
-		return  handler;
+		return button.AddComponent<WP8NativePreviewBackButton>();
 	}
 
 
