@@ -123,9 +123,8 @@ namespace UnityEngine {
 
 		public string error => bytes.IsFaulted ? bytes.Exception.InnerException.Message : null;
 
-		// A failed download gives an 8x8 placeholder, as the engine does; a PNG's width and height
-		// stand big-endian at bytes 16 and 20.
-		public Texture2D texture => error != null ? new Texture2D { width = 8, height = 8 } : new Texture2D {
+		// A PNG's width and height stand big-endian at bytes 16 and 20.
+		public Texture2D texture => new Texture2D {
 			width = BinaryPrimitives.ReadInt32BigEndian(bytes.Result.AsSpan(16)),
 			height = BinaryPrimitives.ReadInt32BigEndian(bytes.Result.AsSpan(20))
 		};
